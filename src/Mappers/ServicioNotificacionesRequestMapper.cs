@@ -102,20 +102,20 @@ public static class ServicioNotificacionesRequestMapper
     {
         switch (command)
         {
-            case CorreoOTPVerificacionCorreoProspectoCommand:
+            case CorreoOTPVerificacionCorreoProspectoCommand prospecto:
             {
                 var request = new EnviarCodigoEmailRequest
                 {
                     DataCorreoOtpValidacionCorreo = new CorreoOTPValidacionPlaceholder
                     {
-                        Nombre = command.Nombre
+                        Nombre = prospecto.Nombre
                     }
                 };
 
                 if (esReenvio)
-                    request.TokenId = command.Identificador;
+                    request.TokenId = prospecto.Identificador;
                 else
-                    request.Correo = command.Identificador;
+                    request.Correo = prospecto.Identificador;
 
                 return request;
             }
@@ -139,20 +139,20 @@ public static class ServicioNotificacionesRequestMapper
 
                 return request;
             }
-            case CorreoOTPVerificacionCorreoPersonaCommand:
+            case CorreoOTPVerificacionCorreoPersonaCommand persona:
             {
                 var request = new EnviarCodigoEmailRequest
                 {
                     DataCorreoOtpValidacionCorreoPersona = new CorreoOTPValidacionPersonaPlaceholder
                     {
-                        Nombre = command.Nombre
+                        Nombre = persona.Nombre
                     }
                 };
 
                 if (esReenvio)
-                    request.TokenId = command.Identificador;
+                    request.TokenId = persona.Identificador;
                 else
-                    request.Correo = command.Identificador;
+                    request.Correo = persona.Identificador;
 
                 return request;
             }

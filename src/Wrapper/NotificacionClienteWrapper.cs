@@ -25,7 +25,7 @@ namespace Valvidor.Notificaciones.ClienteGrpc.Wrapper
             _notificacionClient = new ServicioNotificacion.ServicioNotificacionClient(channel);
         }
 
-        public async Task<(string ProcessId, string ProcessStatus)> ConsultaProcesoContrato(string idProcesamientoMasivo)
+        public async Task<(string idProcesamientoMasivo, string contentRaw)> ConsultaProcesoContrato(string idProcesamientoMasivo)
         {
             var request = new ConsultaProcesoContratoRequest()
             {
@@ -158,7 +158,7 @@ namespace Valvidor.Notificaciones.ClienteGrpc.Wrapper
         /// personaId goes on the wire as its default ToString text, e.g.
         /// "3f2504e0-4f89-11d3-9a0c-0305e82c3301".
         /// </summary>
-        public async Task<(string IdTransaction, string UrlZip, string IdDoc)> FirmarDocumento(Guid personaId, string nombrePersona, string apellidoPersona, string IdentificacionPersona, string pdfBase64)
+        public async Task<(string idTransaccion, string idDocumento, string hashDocumento)> FirmarDocumento(Guid personaId, string nombrePersona, string apellidoPersona, string IdentificacionPersona, string pdfBase64)
         {
             var request = new FirmarDocumentoRequest
             {
@@ -173,7 +173,7 @@ namespace Valvidor.Notificaciones.ClienteGrpc.Wrapper
             // channel's maximum message size.
             var response = await _notificacionClient.FirmarDocumentoAsync(request);
 
-            return (response.IdTransaction, response.UrlZip, response.IdDoc);
+            return (response.IdTransaction, response.IdDoc, response.HashDocumento);
         }
 
         public async Task<bool> NotificarActualizacionProspecto(string sesionId)
