@@ -15,7 +15,7 @@ public class ServicioNotificacionStub : ServicioNotificacion.ServicioNotificacio
 
     private readonly ConcurrentDictionary<string, (string Codigo, string Destino)> _codigos = new();
     private readonly ConcurrentDictionary<string, IMessage> _contratos = new();
-    private readonly ConcurrentDictionary<(string, string), (FirmarDocumentoRequest Solicitud, byte[] Pdf, string Hash, DateTime Fecha)> _documentos = new();
+    private readonly ConcurrentDictionary<(string, string), (FirmarDocumentoRequest Solicitud, string Hash, DateTime Fecha)> _documentos = new();
 
     private static string NuevoId() => Guid.NewGuid().ToString("N");
 
@@ -138,7 +138,7 @@ public class ServicioNotificacionStub : ServicioNotificacion.ServicioNotificacio
             IdDoc = NuevoId(),
             HashDocumento = Convert.ToHexString(SHA256.HashData(pdf))
         };
-        _documentos[(respuesta.IdTransaction, respuesta.IdDoc)] = (request, pdf, respuesta.HashDocumento, DateTime.UtcNow);
+        _documentos[(respuesta.IdTransaction, respuesta.IdDoc)] = (request, respuesta.HashDocumento, DateTime.UtcNow);
         Console.WriteLine($"Documento firmado por {request.NombrePersona} {request.ApellidoPersona}: {respuesta}");
         return Task.FromResult(respuesta);
     }
