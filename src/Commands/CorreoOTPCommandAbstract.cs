@@ -1,5 +1,3 @@
-using Valvidor.Notificaciones.ClienteGrpc;
-
 namespace Valvidor.Notificaciones.ClienteGrpc.Commands;
 
 /// <summary>
