@@ -35,14 +35,14 @@ public static class ServicioNotificacionesRequestMapper
                 });
                 break;
             // The same address is both the recipient and the address shown in the template.
-            case CorreoValidadoCommand detallePin:
+            case CorreoValidadoCommand detalleCorreoValidado:
                 recipientes.Add(new CorreoRecipienteRequest
                 {
-                    Correo = detallePin.Correo,
+                    Correo = detalleCorreoValidado.Correo,
                     DataCorreoValidado = new CorreoValidadoRequest
                     {
-                        Nombre = detallePin.Nombre,
-                        Correo = detallePin.Correo
+                        Nombre = detalleCorreoValidado.Nombre,
+                        Correo = detalleCorreoValidado.Correo
                     }
                 });
                 break;
