@@ -40,7 +40,7 @@ public interface INotificacionClienteWrapper
     /// idTransaccion and idDocumento from here are the pair ObtenerCertificadoFirmaDocumentoBase64
     /// needs.
     /// </summary>
-    Task<(string idTransaccion, string idDocumento, string hashDocumento)> FirmarDocumento(Guid personaId, string nombrePersona, string apellidoPersona, string identiricacionPersona, string pdfBase64);
+    Task<(string idTransaccion, string idDocumento, string hashDocumento)> FirmarDocumento(Guid personaId, string nombrePersona, string apellidoPersona, string identificacionPersona, string pdfBase64);
     Task<string> ObtenerCertificadoFirmaDocumentoBase64(string idTransaccion, string idDocumento);
     Task<Stream> ObtenerStreamImagen(string url);
 }

@@ -158,14 +158,14 @@ namespace Valvidor.Notificaciones.ClienteGrpc.Wrapper
         /// personaId goes on the wire as its default ToString text, e.g.
         /// "3f2504e0-4f89-11d3-9a0c-0305e82c3301".
         /// </summary>
-        public async Task<(string idTransaccion, string idDocumento, string hashDocumento)> FirmarDocumento(Guid personaId, string nombrePersona, string apellidoPersona, string IdentificacionPersona, string pdfBase64)
+        public async Task<(string idTransaccion, string idDocumento, string hashDocumento)> FirmarDocumento(Guid personaId, string nombrePersona, string apellidoPersona, string identificacionPersona, string pdfBase64)
         {
             var request = new FirmarDocumentoRequest
             {
                 PersonaId = personaId.ToString(),
                 NombrePersona = nombrePersona,
                 ApellidoPersona = apellidoPersona,
-                IdentificacionPersona = IdentificacionPersona,
+                IdentificacionPersona = identificacionPersona,
                 PdfBase64 = pdfBase64
             };
 
